@@ -181,3 +181,9 @@ public class Radar : MonoBehaviour
 		}
 	}
 }
+
+// The screen places that setMapLocation can centre the radar on.
+public enum radarLocationValues
+{
+	topLeft, topCenter, topRight, middleLeft, middleCenter, middleRight, bottomLeft, bottomCenter, bottomRight, custom
+}
