@@ -10,8 +10,6 @@ public class LEvelClear : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Targets are gathered once, here, by the "prisonHit" tag.
-		Enemy = GameObject.FindGameObjectsWithTag ("prisonHit");
 		// GameObject.Find only sees active objects, so both are looked up before being hidden.
 		ClearLEvel = GameObject.Find ("ClearLevel");
 		clearText = GameObject.Find ("ClearText");
@@ -21,6 +19,8 @@ public class LEvelClear : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// Targets are gathered each frame by the "prisonHit" tag, so caught prisoners drop out.
+		Enemy = GameObject.FindGameObjectsWithTag ("prisonHit");
 		if (Enemy.Length==0) {
 			canvace[0].SetActive(false);
 			canvace[1].SetActive(false);

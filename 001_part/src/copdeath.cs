@@ -18,6 +18,7 @@ public class copdeath : MonoBehaviour {
             // The short delay before removal lets the death prefab spawn at the same pose.
             Destroy(gameObject, 0.03f);
             Instantiate(copedeatht, transform.position, transform.rotation);
+            AppController.iscoplevelfailed = true;
         }
     }
 }

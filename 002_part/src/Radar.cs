@@ -94,7 +94,7 @@ public class Radar : MonoBehaviour
 			{
 				// The cast result is read without a check, so every listed object is expected to
 				// carry this component.
-				EnemyAI2 ai = (EnemyAI2)go.GetComponent("EnemyAI");
+				EnemyAI2 ai = (EnemyAI2)go.GetComponent("EnemyAI2");
 				if (ai.isChasing)
 				checkblip = blipChasing;
 
