@@ -21,7 +21,7 @@ public class LightSwitch : MonoBehaviour {
             timer = delaytimer;
         }
         // Exactly zero leaves the lights as they were for that frame.
-        if (timer > 0)
+        else if (timer > 0)
         {
             lights.SetActive(true);
         }
