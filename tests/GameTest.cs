@@ -75,5 +75,14 @@ public abstract class GameTest
 
 	protected static Collider With(GameObject go) { return go.AddComponent<Collider>(); }
 
+	// The object is still hidden 0.1 s before the given time and shows 0.1 s after it.
+	protected static void ShowsAfter(float seconds, string name)
+	{
+		Host.Run(seconds - 0.1f);
+		Assert.False(Active(name));
+		Host.Run(0.2f);
+		Assert.True(Active(name));
+	}
+
 	protected static void Near(float expected, float actual) { Assert.InRange(actual, expected - 0.1f, expected + 0.1f); }
 }

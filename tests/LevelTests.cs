@@ -60,10 +60,8 @@ public class LevelTests : GameTest
 		Host.Run(10.01f);
 		Assert.Equal("110", Find<TimeOnSCreen>().mytext.text);
 		TimeOnSCreen.timer = 0.5f;
-		Host.Run(1.4f);
-		Assert.False(Active("LevelFailed"));
-		Host.Run(0.2f);
-		Assert.True(Active("LevelFailed") && !Active("HUD") && !Active("PauseButton") && !ObjectiveOk.istimeron);
+		ShowsAfter(1.5f, "LevelFailed");
+		Assert.True(!Active("HUD") && !Active("PauseButton") && !ObjectiveOk.istimeron);
 		Host.Run(1f);
 		Assert.Equal(new[] { "Heyzap interstitial", "AdMob interstitial" }, AdsShown());
 	}
@@ -109,10 +107,7 @@ public class LevelTests : GameTest
 		Host.Run(1f);
 		Cop().SendMessage("OnTriggerExit", Exit().GetComponent<Collider>());
 		Assert.False(Active("ClearText"));
-		Host.Run(2.9f);
-		Assert.False(Active("ClearLevel"));
-		Host.Run(0.2f);
-		Assert.True(Active("ClearLevel"));
+		ShowsAfter(3f, "ClearLevel");
 	}
 
 	[Fact]

@@ -86,10 +86,7 @@ public class PropTests : GameTest
 		Catch(catcher, second);
 		Host.Step(0.02f);
 		Assert.True(Active("ClearText") && !Active("HUD0") && !Active("HUD2"));
-		Host.Run(2.4f);
-		Assert.False(Active("ClearLevel"));
-		Host.Run(0.2f);
-		Assert.True(Active("ClearLevel"));
+		ShowsAfter(2.5f, "ClearLevel");
 	}
 
 	[Fact]
@@ -179,10 +176,8 @@ public class PropTests : GameTest
 		Catch(crash, player);
 		Assert.True(!player && Active("CrashText"));
 		Assert.Equal("(6.0, 0.0, 0.0)", GameObject.Find("Explosion(Clone)").transform.position.ToString());
-		Host.Run(0.9f);
-		Assert.False(Active("Failed"));
-		Host.Run(0.2f);
-		Assert.True(Active("Failed") && !Active("PlaneHUD"));
+		ShowsAfter(1f, "Failed");
+		Assert.False(Active("PlaneHUD"));
 		Assert.Equal(new[] { "Native2" }, Banners());
 		Assert.Equal(new[] { "Heyzap interstitial" }, AdsShown());
 	}
@@ -236,10 +231,7 @@ public class PropTests : GameTest
 		Host.Run(0.04f);
 		Assert.True(!cop && Active("DeadCop(Clone)") && AppController.iscoplevelfailed);
 		Assert.True(!ObjectiveOk.istimeron && !Active("HUD1"));
-		Host.Run(1.9f);
-		Assert.False(Active("Failed"));
-		Host.Run(0.2f);
-		Assert.True(Active("Failed"));
+		ShowsAfter(2f, "Failed");
 	}
 
 	[Fact]
