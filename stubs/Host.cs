@@ -67,6 +67,8 @@ namespace UnityEngine
 					coroutines.Add((c, routine));
 			}
 			Each("Update");
+			foreach (var source in live.OfType<AudioSource>().Where(a => a.isPlaying))
+				source.time += seconds;
 			foreach (var co in coroutines.ToList())
 				if (!co.owner || !(co.routine.Current is WWW www && !www.isDone) && !co.routine.MoveNext())
 					coroutines.Remove(co);
@@ -100,15 +102,14 @@ namespace UnityEngine
 			Output.Add(line);
 		}
 
-		// Lifecycle and message methods are found by name, private ones included.
+		// Lifecycle and message methods are found by name, private ones included, and by their
+		// parameters' exact types, as Unity's messages want them.
 		internal static object Call(Component c, string method, params object[] args)
 		{
 			var m = c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(x =>
-				x.Name == method && x.GetParameters().Select(p => p.ParameterType).SequenceEqual(args.Select(a => a.GetType()), Assignable));
+				x.Name == method && x.GetParameters().Select(p => p.ParameterType).SequenceEqual(args.Select(a => a.GetType())));
 			return m == null ? null : m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, args, null);
 		}
-
-		static readonly EqualityComparer<Type> Assignable = EqualityComparer<Type>.Create((p, a) => p.IsAssignableFrom(a));
 
 		static bool Enabled(Component c) { return !(c is Behaviour b) || b.enabled; }
 

@@ -286,7 +286,9 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; }
+		// The playing position in seconds, which the host moves on each frame; Play starts it over.
+		public float time { get; internal set; }
+		public void Play() { isPlaying = true; time = 0; }
 		public void Stop() { isPlaying = false; }
 	}
 

@@ -76,6 +76,7 @@ public class LevelTests : GameTest
 		Host.Run(1f);
 		Near(4, cop.transform.position.z);
 		Assert.True(steps.isPlaying && cop.GetComponent<Animator>().GetBool("run"));
+		Near(1, steps.time);
 		Find<AirPlaneButtonController>().OnPointerUp(Tap);
 		Host.Run(1f);
 		Near(4, cop.transform.position.z);
@@ -161,7 +162,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void TheRadarDrawsABlipForTheExitChasingWhileThePlayerIsNear()
+	public void TheRadarDrawsABlipForTheExitAndEachEnemyChasingWhileThePlayerIsNear()
 	{
 		StartLevel(1);
 		Assert.Equal(new[] { "radarBG", "blipChasing" }, Textures());
@@ -171,10 +172,15 @@ public class LevelTests : GameTest
 		Cop().transform.position = new Vector3(0, 0, -100);
 		Host.Step(0.02f);
 		Assert.Equal(new[] { "radarBG", "blip" }, Textures());
+		var guard = Obj("Guard", "Enemy");
+		guard.transform.position = new Vector3(0, 0, -90);
+		guard.AddComponent<EnemyAI2>();
+		Host.Step(0.02f);
+		Assert.Equal(new[] { "radarBG", "blipChasing", "blip" }, Textures());
 	}
 
 	[Fact]
-	public void TheRadarLeavesOutFarBlipsAndDrawsNothingWhilePaused()
+	public void TheRadarLeavesOutFarBlipsAndDrawsNothingWhilePausedOrWithNoCar()
 	{
 		StartLevel(1);
 		Exit().transform.position = new Vector3(0, 0, 330);
@@ -182,6 +188,10 @@ public class LevelTests : GameTest
 		Assert.Equal(new[] { "radarBG" }, Textures());
 		Time.timeScale = 0.5f;
 		Host.Step(0.02f);
+		Assert.Empty(GUI.draws);
+		Time.timeScale = 1;
+		Object.Destroy(GameObject.FindWithTag("car"));
+		Host.Run(0.04f);
 		Assert.Empty(GUI.draws);
 	}
 

@@ -32,7 +32,8 @@ public class PolicemanWalk : MonoBehaviour {
 		if (istriggeranim) {
 			
 			anim.SetTrigger ("run");
-			sound.GetComponent<AudioSource>().Play();
+			if (!sound.GetComponent<AudioSource>().isPlaying)
+				sound.GetComponent<AudioSource>().Play();
 
 		} else {
 			anim.SetTrigger("idle");
@@ -55,7 +56,8 @@ public class PolicemanWalk : MonoBehaviour {
 		if (left.leftpressing) {
 			// y is the turn rate in degrees per second; the right button turns by -y.
 			transform.Rotate (0,y*Time.deltaTime,0);
-			sound.GetComponent<AudioSource>().Play();
+			if (!sound.GetComponent<AudioSource>().isPlaying)
+				sound.GetComponent<AudioSource>().Play();
 		}
 		
 		if(right.rightpressing){

@@ -16,6 +16,11 @@ public class EnemyAI2 : MonoBehaviour
 	{
 		//Get the player positions
         gos = GameObject.FindGameObjectsWithTag("Player");
+		if (gos.Length == 0)
+		{
+			isChasing = false;
+			return;
+		}
 
 		//Get the first object in the array
         GameObject go = gos[0];

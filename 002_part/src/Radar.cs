@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Linq;
 
 [System.Serializable]
 [ExecuteInEditMode()]
@@ -30,13 +31,14 @@ public class Radar : MonoBehaviour
 	public virtual void Update()
 	{
 		// This thing will be running with the newly instanced player
-		centerObject = (GameObject.FindWithTag("car")).transform;
+		GameObject car = GameObject.FindWithTag("car");
+		centerObject = car != null ? car.transform : null;
 	}
 	
 	public virtual void  OnGUI()
 	{
-		//Only display radar when playing
-		if (Time.timeScale == 1)
+		//Only display radar when playing, with a car to centre on
+		if (Time.timeScale == 1 && centerObject != null)
 		{
 			float x = (centerObject.position.x) * mapScale;
 			float z = (centerObject.position.z) * mapScale;
@@ -82,8 +84,8 @@ public class Radar : MonoBehaviour
 	{
 		GameObject[] gameObjectEnemies = null;
 		gameObjectEnemies = GameObject.FindGameObjectsWithTag(enemyTag);
-		// Only objects tagged enemyTag2 end up in the list.
-		gameObjectEnemies = GameObject.FindGameObjectsWithTag(enemyTag2);
+		// Objects tagged enemyTag2 join those tagged enemyTag.
+		gameObjectEnemies = gameObjectEnemies.Concat(GameObject.FindGameObjectsWithTag(enemyTag2)).ToArray();
 
 		foreach(var go in gameObjectEnemies)
 		{

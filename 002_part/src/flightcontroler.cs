@@ -16,9 +16,9 @@ public class flightcontroler : MonoBehaviour{
   public GameObject planeModel;
 
   /// <param name="trackTrigger">
-  /// A <see cref="System.Object"/>
+  /// A <see cref="Collider"/>
   /// </param>
-  public virtual void  OnTriggerExit(System.Object trackTrigger)
+  public virtual void  OnTriggerExit(Collider trackTrigger)
   {
     // Only planeModel is destroyed, not the object this script sits on.
     Destroy(planeModel);
