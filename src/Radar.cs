@@ -40,8 +40,6 @@ public class Radar : MonoBehaviour
 		//Only display radar when playing, with a car to centre on
 		if (Time.timeScale == 1 && centerObject != null)
 		{
-			float x = (centerObject.position.x) * mapScale;
-			float z = (centerObject.position.z) * mapScale;
 			GUI.DrawTexture(new Rect(mapCenter.x - (mapWidth / 2), mapCenter.y - (mapHeight / 2), mapWidth, mapHeight), radarBG);
 			this.DrawBlipsForEnemies();
 		}
@@ -51,16 +49,16 @@ public class Radar : MonoBehaviour
 	/// A <see cref="GameObject"/>
 	/// </param>
 	/// <param name="aTexture">
-	/// A <see cref="System.Object"/>
+	/// A <see cref="Texture"/>
 	/// </param>
-	public virtual void  drawBlip(GameObject go, System.Object aTexture)
+	public virtual void  drawBlip(GameObject go, Texture aTexture)
 	{
-		Vector3 our_dir = centerObject.position;
-		Vector3 enemy_dir = go.transform.position;
-		float distance = Vector3.Distance(our_dir, enemy_dir);
+		Vector3 ourPosition = centerObject.position;
+		Vector3 enemyPosition = go.transform.position;
+		float distance = Vector3.Distance(ourPosition, enemyPosition);
 
-		float diff_x = (our_dir.x - enemy_dir.x);
-		float diff_y = (our_dir.z - enemy_dir.z);
+		float diff_x = (ourPosition.x - enemyPosition.x);
+		float diff_y = (ourPosition.z - enemyPosition.z);
 		// Subtracting the car's yaw turns the radar with the car, so the car's heading keeps one
 		// fixed direction on screen.
 		float angle = (Mathf.Atan2(diff_x, diff_y) * Mathf.Rad2Deg) - 270 - centerObject.eulerAngles.y;
@@ -77,13 +75,12 @@ public class Radar : MonoBehaviour
 		{
 		}
 		else
-			GUI.DrawTexture(new Rect(mapCenter.x + x1, mapCenter.y + y1, 9, 9), (Texture)aTexture);
+			GUI.DrawTexture(new Rect(mapCenter.x + x1, mapCenter.y + y1, 9, 9), aTexture);
 	}
 	
 	public virtual void DrawBlipsForEnemies()
 	{
-		GameObject[] gameObjectEnemies = null;
-		gameObjectEnemies = GameObject.FindGameObjectsWithTag(enemyTag);
+		GameObject[] gameObjectEnemies = GameObject.FindGameObjectsWithTag(enemyTag);
 		// Objects tagged enemyTag2 join those tagged enemyTag.
 		gameObjectEnemies = gameObjectEnemies.Concat(GameObject.FindGameObjectsWithTag(enemyTag2)).ToArray();
 
@@ -94,9 +91,9 @@ public class Radar : MonoBehaviour
 			//Check if this Enemy has the correct script
 			if (checkAIscript)
 			{
-				// The cast result is read without a check, so every listed object is expected to
-				// carry this component.
-				EnemyAI2 ai = (EnemyAI2)go.GetComponent("EnemyAI2");
+				// The result is read without a check, so every listed object is expected to carry
+				// this component.
+				EnemyAI2 ai = go.GetComponent<EnemyAI2>();
 				if (ai.isChasing)
 				checkblip = blipChasing;
 

@@ -77,8 +77,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
 
-		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
-
 		// Find and the tag look-ups see only active objects.
 		public static GameObject Find(string name) { return all.FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
 
