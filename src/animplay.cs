@@ -4,9 +4,6 @@ public class animplay : MonoBehaviour {
    private Animator anim;
     // Use this for initialization
     void Start () {
-        // Assigns null first, then fetches the Animator. anim ends up holding the result of
-        // GetComponent.
-        anim = null;
         anim = GetComponent<Animator>();
 	}
 	
