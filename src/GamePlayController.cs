@@ -7,7 +7,7 @@ using admob;
 /// below.
 /// </summary>
 public class GamePlayController : MonoBehaviour {
-	public static bool istru;
+	public static bool isnextlevel;
 	public GameObject pausemenu;
 	public GameObject canvaces;
 	public GameObject planecanvas;
@@ -16,7 +16,7 @@ public class GamePlayController : MonoBehaviour {
 		
 		// Static, so it keeps its value across scene loads; cleared on every gameplay start and
 		// set only by "next".
-		istru = false;
+		isnextlevel = false;
 		Admob.Instance().removeBanner("defaultBanner");
 
 	}
@@ -56,7 +56,7 @@ public class GamePlayController : MonoBehaviour {
 			RCC_Settings.Instance.useSteeringWheelForSteering = false;
 		}
 		if (s == "next") {
-			istru = true;
+			isnextlevel = true;
 			Time.timeScale = 1;
 			// Saves key "clearN" with value N, where N is count plus one; count 4 stores "clear5"
 			// = 5. Counts outside 0–14 save nothing.

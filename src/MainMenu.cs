@@ -18,7 +18,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.LeftBanner, admob.AdPosit
 	void Update () {
 	    // While the static flag is set, this forces the second panel every frame, so "back" cannot
 	    // keep the first panel open.
-	    if(GamePlayController.istru)
+	    if(GamePlayController.isnextlevel)
         {
             mainmenu[0].SetActive(false);
             mainmenu[1].SetActive(true);

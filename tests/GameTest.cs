@@ -13,7 +13,7 @@ public abstract class GameTest
 		Host.Reset();
 		Scenes.Register();
 		AirPlaneButtonController.pressing = left.leftpressing = right.rightpressing = landed.pressing = false;
-		GamePlayController.istru = ObjectiveOk.istimeron = AppController.iscoplevelfailed = nPickupPriso.isprisonpickup = false;
+		GamePlayController.isnextlevel = ObjectiveOk.istimeron = AppController.iscoplevelfailed = nPickupPriso.isprisonpickup = false;
 		AppController.counter = LevelSelection.count = 0;
 	}
 
