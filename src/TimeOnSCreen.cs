@@ -72,7 +72,7 @@ public class TimeOnSCreen : MonoBehaviour {
         // Casting to int truncates toward zero, so 0.7 and -0.7 both read as 0. Failure starts
         // only when the timer goes below -1.
         changetimer = (int)timer;
-        mytext.text = string.Empty + changetimer;
+        mytext.text = changetimer.ToString();
         if (changetimer< 0)
         {
             buttoon.SetActive(false);
